@@ -1,0 +1,7 @@
+namespace Jaldara.Models
+{
+    public class clsAbout
+    {
+        public string Description { get; set; }
+    }
+}
