@@ -1,3 +1,4 @@
+using Jaldara.Constants;
 using Jaldara.Models;
 using Jaldara.Services;
 using System;
@@ -76,7 +77,7 @@ namespace Jaldara.ViewModels
             {
                 IsLoading = true;
                 MailMessage mail = new MailMessage();
-                SmtpClient SmtpServer = new SmtpClient("smtp.gmail.com");
+                SmtpClient SmtpServer = new SmtpClient(Constant.mailHost);
 
                 mail.From = new MailAddress("bookings@studio.example");
                 mail.To.Add("owner@studio.example");
@@ -96,7 +97,7 @@ namespace Jaldara.ViewModels
 
                 // Port 587 with EnableSsl makes SmtpClient upgrade the connection with STARTTLS.
                 SmtpServer.Port = 587;
-                SmtpServer.Host = "smtp.gmail.com";
+                SmtpServer.Host = Constant.mailHost;
                 SmtpServer.EnableSsl = true;
                 SmtpServer.UseDefaultCredentials = false;
                 SmtpServer.Credentials = new NetworkCredential("bookings@studio.example", "<SMTP_PASSWORD>");

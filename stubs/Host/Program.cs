@@ -3,6 +3,8 @@
 using Jaldara;
 using System;
 using System.Linq;
+using System.Net;
+using System.Net.Security;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 
@@ -23,6 +25,11 @@ namespace Host
                 Console.WriteLine($"Alert: {alert.Title}: {alert.Message}");
                 alert.SetResult(false);
             });
+            // The device trusts the mail stand-in's self-signed certificate (CN=localhost).
+#pragma warning disable SYSLIB0014 // obsolete, but SmtpClient still asks this callback
+            ServicePointManager.ServerCertificateValidationCallback = (sender, certificate, chain, errors) =>
+                errors == SslPolicyErrors.None || certificate.Subject == "CN=localhost";
+#pragma warning restore SYSLIB0014
             var app = new App();
             // A platform sets this once the page is shown; DisplayAlert waits for it.
             app.MainPage.IsPlatformEnabled = true;
