@@ -4,6 +4,7 @@ using Newtonsoft.Json;
 using RestSharp;
 using Stormlion.PhotoBrowser;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.Linq;
 using Xamarin.Forms;
 
@@ -14,8 +15,8 @@ namespace Jaldara.ViewModels
         private bool _busyFetchingData;
 
         public List<clsDocument> _portfolioList { get; set; }
-        private List<PortfolioModel> _portfolioModelList { get; set; }
-        public List<PortfolioModel> portfolioModelList
+        private ObservableCollection<PortfolioModel> _portfolioModelList { get; set; }
+        public ObservableCollection<PortfolioModel> portfolioModelList
         {
             get => _portfolioModelList;
             set 
@@ -27,8 +28,8 @@ namespace Jaldara.ViewModels
         /// <summary>
         /// Groups the gallery into rows of 8, putting element i + j into image(j + 1). For example,
         /// 19 images give 3 models, and the last one has image1 to image3 set and the rest null.
-        /// Models are added to the existing portfolioModelList in place, so that property's own
-        /// change event is not raised here.
+        /// Models are added to the existing portfolioModelList in place, which tells the ListView of
+        /// each new row.
         /// </summary>
         public List<clsDocument> portfolioList
         {
@@ -94,7 +95,7 @@ namespace Jaldara.ViewModels
         public PortfolioViewModel() 
         {
             // Must run before FetchData, because the portfolioList setter appends to this list.
-            portfolioModelList = new List<PortfolioModel>();
+            portfolioModelList = new ObservableCollection<PortfolioModel>();
             FetchData(); 
         }
         async void FetchData()
