@@ -16,6 +16,7 @@ namespace Jaldara
                 {
                     new ServicesPage { Title = "Home" },
                     new PortfolioPage { Title = "Portfolio" },
+                    new AboutPage(),
                     new Contact { Title = "Contact" },
                 }
             });
