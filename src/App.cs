@@ -18,6 +18,7 @@ namespace Jaldara
                     new PortfolioPage { Title = "Portfolio" },
                     new AboutPage(),
                     new Contact { Title = "Contact" },
+                    new ItemsPage(),
                 }
             });
         }

@@ -13,7 +13,7 @@ namespace Jaldara.Tests
             var app = Host.Program.Init();
 
             var tabs = (TabbedPage)((NavigationPage)app.MainPage).RootPage;
-            Assert.Equal(new[] { "Home", "Portfolio", "About", "Contact" }, tabs.Children.Select(p => p.Title));
+            Assert.Equal(new[] { "Home", "Portfolio", "About", "Contact", "Browse" }, tabs.Children.Select(p => p.Title));
         }
     }
 }

@@ -29,7 +29,8 @@ namespace Jaldara.Tests
 
         public static Page Top(App app)
         {
-            return app.MainPage.Navigation.ModalStack.LastOrDefault() ?? ((NavigationPage)app.MainPage).CurrentPage;
+            var page = app.MainPage.Navigation.ModalStack.LastOrDefault() ?? app.MainPage;
+            return page is NavigationPage navigation ? navigation.CurrentPage : page;
         }
 
         public static IEnumerable<T> Find<T>(Element root)
