@@ -29,5 +29,25 @@ namespace Jaldara.Tests
             Ui.Find<ImageButton>(detail).First().Command.Execute(null);
             Assert.IsType<TabbedPage>(Ui.Top(app));
         }
+
+        [Fact]
+        public void A_tapped_picture_of_a_service_shows_full_size_until_closed()
+        {
+            var app = Host.Program.Init();
+            var list = Ui.Find<ListView>(Ui.Tab<ServicesPage>(app)).Single();
+            var service = ((IEnumerable<clsService>)list.ItemsSource).Last();
+            list.SelectedItem = service;
+            var carousel = Ui.Top(app).FindByName<CarouselView>("caroselView");
+            var picture = (View)carousel.ItemTemplate.CreateContent();
+            picture.BindingContext = service.DocumentsList[1];
+
+            var tap = (TapGestureRecognizer)Ui.Find<Image>(picture).Single().GestureRecognizers.Single();
+            tap.Command.Execute(tap.CommandParameter);
+
+            var shown = Assert.IsType<ShowImagePage>(Assert.Single(app.MainPage.Navigation.ModalStack));
+            Assert.Equal("o2.jpg", ((FileImageSource)Ui.Find<Image>(shown).Single().Source).File);
+            Ui.Find<ImageButton>(shown).Single().Command.Execute(null);
+            Assert.Empty(app.MainPage.Navigation.ModalStack);
+        }
     }
 }

@@ -22,6 +22,13 @@ namespace Jaldara.ViewModels
         {
             Application.Current.MainPage.Navigation.PushAsync(new BookServicePage(serviceDetail));
         });
+        /// <summary>
+        /// Shows a tapped picture full size.
+        /// </summary>
+        public Command<string> ViewImageCommand => new Command<string>(imgPath =>
+        {
+            Application.Current.MainPage.Navigation.PushModalAsync(new ShowImagePage(imgPath));
+        });
         public Command CloseCommand => new Command(() =>
         {
             Application.Current.MainPage.Navigation.PopAsync();
