@@ -5,6 +5,7 @@ using Jaldara.Views;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading.Tasks;
 using Xamarin.Forms;
 using Xunit;
 
@@ -14,7 +15,7 @@ namespace Jaldara.Tests
     public class BrowseTests
     {
         [Fact]
-        public void Browse_adds_items_lists_them_and_opens_one()
+        public async Task Browse_adds_items_lists_them_and_opens_one()
         {
             // The earlier test's app lives on while its pages still load, and its Browse page would
             // take the "AddItem" message too. (A local function keeps it off this method's stack.)
@@ -40,7 +41,7 @@ namespace Jaldara.Tests
             var list = Ui.Find<ListView>(browse).Single();
             var listed = (IEnumerable<Item>)list.ItemsSource;
             Assert.Equal(new[] { "Chair", "Lamp" }, listed.Select(i => i.Text));
-            Assert.Equal(listed, DependencyService.Get<IDataStore<Item>>().GetItemsAsync().Result);
+            Assert.Equal(listed, await DependencyService.Get<IDataStore<Item>>().GetItemsAsync());
 
             ((ItemsViewModel)browse.BindingContext).LoadItemsCommand.Execute(null);
             Assert.Equal(new[] { "Chair in oak", "Lamp in oak" }, listed.Select(i => i.Description));
