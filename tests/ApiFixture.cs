@@ -25,7 +25,7 @@ namespace Jaldara.Tests
                     new { ServiceName = "Offices", Description = "Open plan offices", ImagePath = "o.jpg", DocumentsList = new[] { new { ImagePath = "o1.jpg" }, new { ImagePath = "o2.jpg" } } },
                 },
                 getcontactdetail = new[] { new { ContactNo = "555 0101", Email = "a@studio.example" }, new { ContactNo = "555 0102", Email = "b@studio.example" } },
-                getgallary = Enumerable.Range(1, 10).Select(i => new { ImagePath = $"g{i}.jpg", Remarks = $"Picture {i}" }),
+                getgallary = Enumerable.Range(1, 10).Select(i => new { ImagePath = $"https://studio.example/g{i}.jpg", Remarks = $"Picture {i}" }),
                 getaboutdetail = new[] { new { Description = "A studio of three" } },
                 getallusers = new[] { "Ann", "Bob", "Cy" }.Select(name => new { Name = name, Designation = "Architect" }),
             }));

@@ -24,9 +24,9 @@ namespace Jaldara.Tests
 
             var first = (PortfolioModel)rows[0].BindingContext;
             var last = (PortfolioModel)rows[1].BindingContext;
-            Assert.Equal(Enumerable.Range(1, 8).Select(i => $"g{i}.jpg"),
+            Assert.Equal(Enumerable.Range(1, 8).Select(i => $"https://studio.example/g{i}.jpg"),
                 new[] { first.image1, first.image2, first.image3, first.image4, first.image5, first.image6, first.image7, first.image8 });
-            Assert.Equal(new[] { "g9.jpg", "g10.jpg", null, null, null, null, null, null },
+            Assert.Equal(new[] { "https://studio.example/g9.jpg", "https://studio.example/g10.jpg", null, null, null, null, null, null },
                 new[] { last.image1, last.image2, last.image3, last.image4, last.image5, last.image6, last.image7, last.image8 });
 
             var tap = (TapGestureRecognizer)Ui.Find<Image>(((ViewCell)rows[1]).View).ElementAt(1).GestureRecognizers.Single();
@@ -35,7 +35,7 @@ namespace Jaldara.Tests
             Console.SetOut(shown);
             tap.Command.Execute(tap.CommandParameter);
             Console.SetOut(console);
-            Assert.Equal("PhotoBrowser: g10.jpg (photo 10 of 10)", shown.ToString().Trim());
+            Assert.Equal("PhotoBrowser: https://studio.example/g10.jpg (photo 10 of 10)", shown.ToString().Trim());
         }
     }
 }

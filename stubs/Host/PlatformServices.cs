@@ -1,5 +1,5 @@
-// Stand-in for the phone's Forms platform services: main-thread calls run inline, no timers,
-// streams or storage.
+// Stand-in for the phone's Forms platform services: main-thread calls run inline, no timers or
+// streams, and storage is a folder (Storage).
 using System;
 using System.IO;
 using System.Reflection;
@@ -26,7 +26,7 @@ namespace Host
         public string GetHash(string input) => throw new NotSupportedException();
         public string GetMD5Hash(string input) => throw new NotSupportedException();
         public Task<Stream> GetStreamAsync(Uri uri, CancellationToken cancellationToken) => throw new NotSupportedException();
-        public IIsolatedStorageFile GetUserStoreForApplication() => throw new NotSupportedException();
+        public IIsolatedStorageFile GetUserStoreForApplication() => new Storage();
         public void OpenUriAction(Uri uri) => throw new NotSupportedException();
         public void QuitApplication() => throw new NotSupportedException();
         public void StartTimer(TimeSpan interval, Func<bool> callback) => throw new NotSupportedException();
