@@ -29,6 +29,11 @@ namespace Jaldara.Tests
             list.SelectedItem = ((IEnumerable<clsService>)list.ItemsSource).Last();
             Ui.Find<Button>(Ui.Top(app)).Single(b => b.Text == "BOOK US NOW").Command.Execute(null);
             booking = Assert.IsType<BookServicePage>(Ui.Top(app));
+            Fill(booking);
+        }
+
+        public static void Fill(BookServicePage booking)
+        {
             var entries = Ui.Find<RoundedEntry>(booking).ToList();
             entries[0].Text = "Ann";
             entries[1].Text = "Lee";

@@ -1,3 +1,4 @@
+using Jaldara.Constants;
 using Jaldara.CustomRenderers;
 using Jaldara.Views;
 using System.Linq;
@@ -22,6 +23,13 @@ namespace Jaldara.Tests
             var picker = Ui.Find<RoundedPicker>(booking).Single();
             Assert.Equal(2, picker.Items.Count);
             Assert.Null(picker.SelectedItem);
+
+            using var mail = new Stub("Mail", "", "Listening");
+            Constant.mailHost = "localhost";
+            BookingTests.Fill(booking);
+            Ui.Find<RoundedEditor>(booking).Single().Text = "Any service";
+            Ui.Find<Button>(booking).Single(b => b.Text == "Submit").Command.Execute(null);
+            Ui.Until(() => mail.Output.Contains("Any service"));
         }
     }
 }

@@ -76,12 +76,12 @@ namespace Jaldara.ViewModels
             var client = new RestClient(Constant.baseUrl);
             var request = new RestRequest("myapi/getaboutdetail", Method.GET);
             var response = await client.ExecuteGetAsync<List<clsAbout>>(request);
-            about = JsonConvert.DeserializeObject<List<clsAbout>>(response.Content);
+            about = JsonConvert.DeserializeObject<List<clsAbout>>(response.Content) ?? new List<clsAbout>();
             // Only the first about record is shown. It is null when the list is empty.
             aboutProperty = about.FirstOrDefault();
             request = new RestRequest("myapi/getallusers", Method.GET);
             var responseUsers = await client.ExecuteGetAsync<ObservableCollection<clsUser>>(request);
-            usersList = JsonConvert.DeserializeObject<ObservableCollection<clsUser>>(responseUsers.Content);
+            usersList = JsonConvert.DeserializeObject<ObservableCollection<clsUser>>(responseUsers.Content) ?? new ObservableCollection<clsUser>();
             busyFetchingData = false;
         }
         public ICommand OpenWebCommand { get; }

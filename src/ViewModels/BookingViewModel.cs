@@ -89,7 +89,7 @@ namespace Jaldara.ViewModels
                     "Username:\t" + FirstName + " " + LastName +
                     "\nEmail:\t" + Email +
                     "\nPhone:\t" + Phone +
-                    "\nService Name:\t" + SelectedService.ServiceName +
+                    "\nService Name:\t" + SelectedService?.ServiceName +
                     "\nMessage:\n" + Message +
                     "\n\n" +
                     "\nRegards," +

@@ -48,7 +48,7 @@ namespace Jaldara.ViewModels
             var client = new RestClient(Constant.baseUrl);
             var request = new RestRequest("myapi/getcontactdetail", Method.GET);
             var response = await client.ExecuteGetAsync<List<clsContact>>(request);
-            contactsList = JsonConvert.DeserializeObject<List<clsContact>>(response.Content);
+            contactsList = JsonConvert.DeserializeObject<List<clsContact>>(response.Content) ?? new List<clsContact>();
             contact = contactsList.FirstOrDefault();
             busyFetchingData = false;
         }
@@ -60,10 +60,13 @@ namespace Jaldara.ViewModels
             Application.Current.MainPage.Navigation.PushAsync(new BookServicePage());
         });
         /// <summary>
-        /// "fb" opens the Facebook link. Any other parameter opens the Instagram link.
+        /// "fb" opens the Facebook link. Any other parameter opens the Instagram link. Neither opens
+        /// before the contact has loaded.
         /// </summary>
         public Command<string> OpenSocialMediaProfile => new Command<string>(async param =>
         {
+            if (contact == null)
+                return;
             if (param.Equals("fb"))
             {
                 await Browser.OpenAsync(contact.FacebookLink);

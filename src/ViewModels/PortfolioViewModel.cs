@@ -105,7 +105,7 @@ namespace Jaldara.ViewModels
             var client = new RestClient(Constant.baseUrl);
             var request = new RestRequest("myapi/getgallary", Method.GET);
             var response = await client.ExecuteGetAsync<List<clsDocument>>(request);
-            portfolioList = JsonConvert.DeserializeObject<List<clsDocument>>(response.Content);
+            portfolioList = JsonConvert.DeserializeObject<List<clsDocument>>(response.Content) ?? new List<clsDocument>();
             busyFetchingData = false;
         }
         /// <summary>

@@ -54,7 +54,7 @@ namespace Jaldara.ViewModels
             var client = new RestClient(Constant.baseUrl);
             var request = new RestRequest("myapi/getallservices", Method.GET);
             var response = client.Execute(request);
-            ServicesList = JsonConvert.DeserializeObject<List<clsService>>(response.Content);
+            ServicesList = JsonConvert.DeserializeObject<List<clsService>>(response.Content) ?? new List<clsService>();
             busyFetchingData = false;
         }
     }
