@@ -32,7 +32,7 @@ namespace Jaldara.Tests
             Fill(booking);
         }
 
-        public static void Fill(BookServicePage booking)
+        internal static void Fill(BookServicePage booking)
         {
             var entries = Ui.Find<RoundedEntry>(booking).ToList();
             entries[0].Text = "Ann";
