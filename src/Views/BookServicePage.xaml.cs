@@ -16,12 +16,12 @@ namespace Jaldara.Views
             BindingContext = new BookingViewModel();
         }
 
-        public BookServicePage(clsService Servcie)
+        public BookServicePage(clsService service)
         {
             InitializeComponent();
             // The view model receives this page's Navigation and the chosen service; the
             // parameterless constructor passes neither.
-            BindingContext = new BookingViewModel(Servcie,Navigation);
+            BindingContext = new BookingViewModel(service,Navigation);
         }
     }
 }
