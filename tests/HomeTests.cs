@@ -22,7 +22,7 @@ namespace Jaldara.Tests
 
             var detail = Assert.IsType<ServiceDetailPage>(Ui.Top(app));
             Assert.Null(list.SelectedItem);
-            var pictures = (IEnumerable<clsDocument>)detail.FindByName<CarouselView>("caroselView").ItemsSource;
+            var pictures = (IEnumerable<clsDocument>)detail.FindByName<CarouselView>("carouselView").ItemsSource;
             Assert.Equal(new[] { "o1.jpg", "o2.jpg" }, pictures.Select(p => p.ImagePath));
             Assert.Contains(Ui.Find<Label>(detail), l => l.Text == "Open plan offices");
 
@@ -37,7 +37,7 @@ namespace Jaldara.Tests
             var list = Ui.Find<ListView>(Ui.Tab<ServicesPage>(app)).Single();
             var service = ((IEnumerable<clsService>)list.ItemsSource).Last();
             list.SelectedItem = service;
-            var carousel = Ui.Top(app).FindByName<CarouselView>("caroselView");
+            var carousel = Ui.Top(app).FindByName<CarouselView>("carouselView");
             var picture = (View)carousel.ItemTemplate.CreateContent();
             picture.BindingContext = service.DocumentsList[1];
 
