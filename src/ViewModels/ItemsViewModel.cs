@@ -23,9 +23,8 @@ namespace Jaldara.ViewModels
             // Items added from NewItemPage appear in the list before the store save completes.
             MessagingCenter.Subscribe<NewItemPage, Item>(this, "AddItem", async (obj, item) =>
             {
-                var _item = item as Item;
-                Items.Add(_item);
-                await DataStore.AddItemAsync(_item);
+                Items.Add(item);
+                await DataStore.AddItemAsync(item);
             });
         }
 
