@@ -1,19 +1,16 @@
+using Jaldara.ViewModels;
 using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
 
 namespace Jaldara.Views
 {
-    using Jaldara.ViewModels;
-    using Xamarin.Forms.Xaml;
-    
-    
-    [XamlCompilationAttribute(XamlCompilationOptions.Compile)]
+    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class ServicesPage : ContentPage
     {
-        
         public ServicesPage()
         {
             NavigationPage.SetHasNavigationBar(this, false);
-            this.InitializeComponent();
+            InitializeComponent();
             // The XAML bindings ServicesList, SelectedService and busyFetchingData all resolve
             // against this view model.
             BindingContext = new ServiceViewModel();
